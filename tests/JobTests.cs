@@ -1,7 +1,6 @@
 using UnityEngine;
 using Xunit;
 
-// Short scenes run through the example's load-and-run, as the program does.
 public class JobTests
 {
 	static Transform At(string name)
