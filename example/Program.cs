@@ -63,20 +63,13 @@ public class Program
 		return Convert.ChangeType(text, type, CultureInfo.InvariantCulture);
 	}
 
-	// Calls the method by name, private or not, as Unity does; prints what it throws.
+	// Calls the method by name, private or not, as Unity does.
 	static void Send(string message, IEnumerable<GameObject> objects)
 	{
 		foreach (Component c in objects.SelectMany(o => o.components).ToList())
 		{
 			MethodInfo method = c.GetType().GetMethod(message, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
-			try
-			{
-				method?.Invoke(c, method.GetParameters().Length > 0 ? new[] { new Collision() } : null);
-			}
-			catch (TargetInvocationException e)
-			{
-				Console.WriteLine(c.gameObject.name + " " + message + ": " + e.InnerException.Message);
-			}
+			method?.Invoke(c, method.GetParameters().Length > 0 ? new[] { new Collision() } : null);
 		}
 	}
 }

@@ -19,8 +19,8 @@ public class PhysicsFPSWalker : MonoBehaviour {
 	void OnCollisionExit()
 	{
 		// When contact ends, pushes the body by the support's movement since parent_position_old_,
-		// times 100. This is skipped at or above maxSpeed.
-		if (rigidbody.velocity.magnitude < maxSpeed)
+		// times 100. This is skipped with no support, or at or above maxSpeed.
+		if (parent_body_ && rigidbody.velocity.magnitude < maxSpeed)
 		{
 			(GetComponent(typeof(Rigidbody)) as Rigidbody).AddForce((parent_body_.position - parent_position_old_)*100);
 		}

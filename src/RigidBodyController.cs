@@ -26,7 +26,8 @@ public class RigidBodyController : MonoBehaviour
 	/// </summary>
 	void OnCollisionExit()
 	{
-		(GetComponent(typeof(Rigidbody)) as Rigidbody).AddForce((parent_body_.position - parent_position_old_)*100);
+		if (parent_body_)
+			(GetComponent(typeof(Rigidbody)) as Rigidbody).AddForce((parent_body_.position - parent_position_old_)*100);
 		parent_body_ = null;
 		parent_rigidbody_ = null;
 	}

@@ -34,13 +34,13 @@ public class JobTests
 	}
 
 	[Theory]
-	[InlineData(typeof(PhysicsFPSWalker), "0,0,0", "(2, 0, 0)")]
+	[InlineData(typeof(PhysicsFPSWalker), "0,0,0", "(0.2, 0, 0)")]
 	[InlineData(typeof(PhysicsFPSWalker), "1,0,0", "(1, 0, 0)")]
-	[InlineData(typeof(RigidBodyController), "5,0,0", "(7, 0, 0)")]
+	[InlineData(typeof(RigidBodyController), "5,0,0", "(5.2, 0, 0)")]
 	public void Leaving_the_support_pushes_below_maxSpeed_if_capped_and_clears_it(System.Type script, string velocity, string expected)
 	{
-		Program.Run(new[] { "s 1,0,0 Rigidbody", "w 0,0,0 Rigidbody velocity=" + velocity + " " + script.Name
-			+ " parent_body_=s parent_rigidbody_=s maxSpeed=1", "@1 w OnCollisionStay", "@2 w OnCollisionExit" }, 2);
+		Program.Run(new[] { "s 0.1,0,0 Rigidbody", "w 0,0,0 Rigidbody velocity=" + velocity + " " + script.Name
+			+ " parent_body_=s parent_rigidbody_=s maxSpeed=1", "@1 w OnCollisionStay", "@2 w OnCollisionExit", "@3 w OnCollisionExit" }, 3);
 		dynamic walker = At("w").GetComponent(script);
 		Assert.Equal(expected, At("w").rigidbody.velocity.ToString());
 		Assert.Equal(script == typeof(PhysicsFPSWalker), walker.grounded);
