@@ -25,8 +25,7 @@ public class Mover : MonoBehaviour
 	void Update()
 	{
 		if (target_) {
-			Vector3 target_pos_ = ((Transform)target_.GetComponent (typeof(Transform))).position;
-			offset_ = target_pos_ - this.transform.position;
+			offset_ = target_.transform.position - this.transform.position;
 			// Within one step of the waypoint, hand over to the next one named by its MoverTarget.
 			// Without a MoverTarget the object stays on this waypoint and only keeps spinning.
 			if (offset_.magnitude <= movement_rate_) {
