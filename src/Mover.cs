@@ -29,11 +29,11 @@ public class Mover : MonoBehaviour
 			// Within one step of the waypoint, hand over to the next one named by its MoverTarget.
 			// Without a MoverTarget the object stays on this waypoint and only keeps spinning.
 			if (offset_.magnitude <= movement_rate_) {
-				MoverTarget the_target_next_ = target_.GetComponent (typeof(MoverTarget)) as MoverTarget;
-				if (the_target_next_) {
+				MoverTarget mover_target_ = target_.GetComponent (typeof(MoverTarget)) as MoverTarget;
+				if (mover_target_) {
 					// If no object has this name, target_ becomes null and movement stops for
 					// good.
-					target_ = GameObject.Find (the_target_next_.next_target_);
+					target_ = GameObject.Find (mover_target_.next_target_);
 				}
 			} else {	
 				offset_.Normalize ();
