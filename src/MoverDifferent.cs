@@ -29,10 +29,9 @@ public class MoverDifferent : MonoBehaviour
 				}
 			} else {
 				offset.Normalize ();
-				float m = offset.magnitude;
-				// offset was just normalized, so m is 1. The step is 1/totaltime units per frame,
+				// offset was just normalized, so its magnitude is 1. The step is 1/totaltime units per frame,
 				// e.g. totaltime 20 gives 0.05.
-				float factor = m / this.totaltime;
+				float factor = offset.magnitude / this.totaltime;
 				offset *= factor;
 			
 				if (!newtonian) {
